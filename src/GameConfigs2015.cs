@@ -1,0 +1,6 @@
+public class GameConfigs2015 {
+
+	public static void shareNew(){
+		gameConfigs.CallJava("shareNew");
+	}
+}
