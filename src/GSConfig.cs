@@ -49,29 +49,28 @@ public class GSConfig : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each check uses exact equality with the best score at call time. For example, a best score
-	/// of 21 unlocks nothing, because it skips past 20.
+	/// Each achievement unlocks once the best score reaches its threshold, e.g. 21 unlocks those of 5 and 20.
 	/// </summary>
 	public static void checkAchievments(){
 
 		if(gameConfigs.ForMobile)
 		{
-			if(GUI_Menu.myScript.BestScore == 5)
+			if(GUI_Menu.myScript.BestScore >= 5)
 			{
 				PlayGameServices.unlockAchievement(ACH_1, true); 
 			}
 
-			if(GUI_Menu.myScript.BestScore == 20)
+			if(GUI_Menu.myScript.BestScore >= 20)
 			{
 				PlayGameServices.unlockAchievement(ACH_2, true); 
 			}
 
-			if(GUI_Menu.myScript.BestScore == 30)
+			if(GUI_Menu.myScript.BestScore >= 30)
 			{
 				PlayGameServices.unlockAchievement(ACH_3, true); 
 			}
 
-			if(GUI_Menu.myScript.BestScore == 50)
+			if(GUI_Menu.myScript.BestScore >= 50)
 			{
 				PlayGameServices.unlockAchievement(ACH_4, true); 
 			}

@@ -50,12 +50,13 @@ public class GameOver : MonoBehaviour
 	void playAnimSound()
 	{
 		SoundManager.Instance.PlayAudioClip(AllSounds.Instance.OtherSounds[5]);
-		// The coroutine starts in the same frame, so clips 5 and 4 begin together.
+		// Clip 4 follows once clip 5 has played.
 		StartCoroutine(playLevelFailSound(AllSounds.Instance.OtherSounds[5].length));
 	}
 
 	IEnumerator playLevelFailSound(float waitTime)
 	{	
+		yield return new WaitForSeconds(waitTime);
 		SoundManager.Instance.PlayAudioClip(AllSounds.Instance.OtherSounds[4]);
 		// Background music starts only after clip 4's length has passed.
 		yield return new WaitForSeconds(AllSounds.Instance.OtherSounds[4].length);
@@ -79,8 +80,7 @@ public class GameOver : MonoBehaviour
 		//post the score to google leaderboard
 		PlayGameServices.submitScore(GSConfig.LB_1, GUI_Menu.myScript.BestScore);
 
-		// Achievements are checked after every game over, but they unlock only when BestScore
-		// exactly equals a threshold.
+		// Achievements are checked after every game over.
 		GSConfig.checkAchievments ();
 	}
 

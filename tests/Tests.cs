@@ -63,12 +63,12 @@ public class Tests {
 
 	[Fact]
 	public void GameOverScene() {
-		var o = Run("gameover", "7", "20");
-		Assert.Contains("Score 7 shown True, BestScore 20 shown True, PlayBt at (-0.70, -0.40, 0.00)", o);
+		var o = Run("gameover", "7", "21");
+		Assert.Contains("Score 7 shown True, BestScore 21 shown True, PlayBt at (-0.70, -0.40, 0.00)", o);
 		Assert.Contains(Java + "runActions(LEVELFAIL)", o);
-		Assert.Contains("PlayGameServices.submitScore YOUR_LEADERBOARD_ID_1 20", o);
+		Assert.Contains("PlayGameServices.submitScore YOUR_LEADERBOARD_ID_1 21", o);
 		Assert.Contains("PlayGameServices.unlockAchievement YOUR_ACHIEVEMENT_ID_2", o);
-		Assert.Matches("(?s)plays clip4.*plays music", o);
-		Assert.DoesNotContain("unlockAchievement", Run("gameover", "7", "21"));
+		Assert.DoesNotContain("ID_3", o);
+		Assert.Matches("(?s)plays clip4.*LEVELFAIL.*plays music", o);
 	}
 }
