@@ -49,7 +49,8 @@ public class GSConfig : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each achievement unlocks once the best score reaches its threshold, e.g. 21 unlocks those of 5 and 20.
+	/// Each achievement unlocks once the best score reaches its threshold. For example, a best
+	/// score of 21 unlocks those of 5 and 20.
 	/// </summary>
 	public static void checkAchievments(){
 
