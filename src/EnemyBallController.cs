@@ -31,20 +31,20 @@ public class EnemyBallController : MonoBehaviour {
 	{
 
 
-		if(((GameObject)Obj.gameObject).name == "Collider_Left")
+		if(Obj.gameObject.name == "Collider_Left")
 		{
 			
 			Destroy(this.gameObject);
 			
 		}
 		
-		if(((GameObject)Obj.gameObject).name == "Ball_Fall" && Menu.IsSinglePlayer)
+		if(Obj.gameObject.name == "Ball_Fall" && Menu.IsSinglePlayer)
 		{
 
 			GetComponent<Rigidbody>().isKinematic = false; 
 		}
 
-		if(((GameObject)Obj.gameObject).name == "Stripe2" || ((GameObject)Obj.gameObject).name == "Stripe1")
+		if(Obj.gameObject.name == "Stripe2" || Obj.gameObject.name == "Stripe1")
 		{
 			
 			GetComponent<Rigidbody>().isKinematic = true;
